@@ -89,7 +89,7 @@ namespace BriraLia.Forms
         private void Open_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "Txt Files (*.txt)|*.txt|Python Files (*.py)|*.py|C# Files (*.cs)|*.cs|C++ Files (*.cpp)|*.cpp|JavaScript Files (*.js)|*.js|Java Files (*.jar)|*.jar|Lua Files (*.lua)|*.lua|All Files (*.*)|*.*";
+            openFileDialog.Filter = "Txt Files (*.txt)|*.txt|Python Files (*.py)|*.py|C# Files (*.cs)|*.cs|C++ Files (*.cpp)|*.cpp|JavaScript Files (*.js)|*.js|Java Files (*.java)|*.java|Lua Files (*.lua)|*.lua|All Files (*.*)|*.*";
             openFileDialog.FilterIndex = 1;
             openFileDialog.RestoreDirectory = true;
             if (openFileDialog.ShowDialog() != DialogResult.OK)
@@ -140,14 +140,16 @@ namespace BriraLia.Forms
         private void Save_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "Txt Files (*.txt)|*.txt|Python Files (*.py)|*.py|C# Files (*.cs)|*.cs|C++ Files (*.cpp)|*.cpp|JavaScript Files (*.js)|*.js|Java Files (*.jar)|*.jar|Lua Files (*.lua)|*.lua|All Files (*.*)|*.*";
+            saveFileDialog.Filter = "Txt Files (*.txt)|*.txt|Python Files (*.py)|*.py|C# Files (*.cs)|*.cs|C++ Files (*.cpp)|*.cpp|JavaScript Files (*.js)|*.js|Java Files (*.java)|*.java|Lua Files (*.lua)|*.lua|All Files (*.*)|*.*";
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 var fastColoredTextBox = GetScriptBox();
-                StreamWriter streamWriter = new StreamWriter(saveFileDialog.OpenFile());
-                streamWriter.Write(fastColoredTextBox.Text);
-                streamWriter.Close();
+                using (StreamWriter streamWriter = new StreamWriter(saveFileDialog.OpenFile()))
+                {
+                    streamWriter.Write(fastColoredTextBox.Text);
+                    streamWriter.Close();
+                }
             }
         }
 

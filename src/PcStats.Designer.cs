@@ -71,6 +71,8 @@ namespace BriraLia.Forms
             if (disposing && components != null)
             {
                 components.Dispose();
+                perfCpuCounter.Dispose();
+                MemCounter.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -41,8 +41,9 @@ namespace BriraLia.Tests
             return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
         }
 
-        // Clicks the form's button, then answers the file dialog it opens: the path in its file-name box, then its button.
-        private static void Answer(Form form, string buttonName, string path, string dialogButton)
+        // Clicks the form's button, then answers the file dialog it opens: the file type, if given, then the path in its
+        // file-name box, then its button.
+        private static void Answer(Form form, string buttonName, string path, string dialogButton, string fileType = null)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -54,6 +55,11 @@ namespace BriraLia.Tests
                     if (fileName != null && button != null)
                     {
                         timer.Stop();
+                        if (fileType != null)
+                        {
+                            ComboBox types = All(open).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDownList);
+                            types.SelectedIndex = types.FindString(fileType);
+                        }
                         fileName.Text = path;
                         button.PerformClick();
                         return;
@@ -125,6 +131,10 @@ namespace BriraLia.Tests
                 Editor(tabs.SelectedTab).Text = "saved text";
                 Answer(form, "Save", path, "Save");
                 Assert.Equal("saved text", File.ReadAllText(path));
+
+                File.Delete(Path.ChangeExtension(path, ".java"));
+                Answer(form, "Save", Path.ChangeExtension(path, null), "Save", "Java Files");
+                Assert.Equal("saved text", File.ReadAllText(Path.ChangeExtension(path, ".java")));
             }
         }
 
