@@ -3,7 +3,6 @@ using FontAwesome.Sharp;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Text;
 using System.IO;
 using System.Windows.Forms;
 
@@ -15,7 +14,7 @@ namespace BriraLia.Forms
         private Panel panel1;
         private IconButton NewBtn;
         private IconButton Open;
-        private System.Windows.Forms.TabControl TabController;
+        private TabControl TabController;
         private IconButton Save;
 
         public NotePadForm()
@@ -23,11 +22,10 @@ namespace BriraLia.Forms
             this.InitializeComponent();
         }
 
-        private void NewBtn_Click(object sender, System.EventArgs e)
+        private void NewBtn_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TabPage tabPage = new TabPage("Document " + (this.TabController.TabCount + 1));
-            Font font = new Font("Century Gothic", 10f);
-            tabPage.Font = font;
+            TabPage tabPage = new TabPage("Document " + (this.TabController.TabCount + 1));
+            tabPage.Font = new Font("Century Gothic", 10f);
 
             this.TabController.TabPages.Add(tabPage);
             FastColoredTextBox fastColoredTextBox = new FastColoredTextBox();
@@ -43,9 +41,7 @@ namespace BriraLia.Forms
             fastColoredTextBox.IndentBackColor = Color.FromArgb(61, 61, 61);
             fastColoredTextBox.ForeColor = Color.Gainsboro;
 
-            Font font2 = new Font("Consolas", 10f);
-            fastColoredTextBox.Font = font2;
-            return;
+            fastColoredTextBox.Font = new Font("Consolas", 10f);
         }
 
         private FastColoredTextBox GetScriptBox()
@@ -63,9 +59,8 @@ namespace BriraLia.Forms
 
         private void NotePadForm_Load(object sender, EventArgs e)
         {
-            System.Windows.Forms.TabPage tabPage = new System.Windows.Forms.TabPage("Document " + (this.TabController.TabCount + 1));
-            Font font = new Font("Century Gothic", 10f);
-            tabPage.Font = font;
+            TabPage tabPage = new TabPage("Document " + (this.TabController.TabCount + 1));
+            tabPage.Font = new Font("Century Gothic", 10f);
 
             this.TabController.TabPages.Add(tabPage);
             FastColoredTextBox fastColoredTextBox = new FastColoredTextBox();
@@ -81,9 +76,7 @@ namespace BriraLia.Forms
             fastColoredTextBox.IndentBackColor = Color.FromArgb(61, 61, 61);
             fastColoredTextBox.ForeColor = Color.Gainsboro;
 
-            Font font2 = new Font("Consolas", 10f);
-            fastColoredTextBox.Font = font2;
-            return;
+            fastColoredTextBox.Font = new Font("Consolas", 10f);
         }
 
         private void Open_Click(object sender, EventArgs e)
@@ -99,8 +92,7 @@ namespace BriraLia.Forms
             try
             {
                 TabPage tabPage = new TabPage(openFileDialog.SafeFileName);
-                Font font = new Font("Century Gothic", 10f);
-                tabPage.Font = font;
+                tabPage.Font = new Font("Century Gothic", 10f);
                 this.TabController.TabPages.Add(tabPage);
 
                 FastColoredTextBox fastColoredTextBox = new FastColoredTextBox();
@@ -112,8 +104,7 @@ namespace BriraLia.Forms
                 fastColoredTextBox.AutoSize = true;
                 fastColoredTextBox.AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 fastColoredTextBox.Dock = DockStyle.Fill;
-                Font font2 = new Font("Consolas", 10f);
-                fastColoredTextBox.Font = font2;
+                fastColoredTextBox.Font = new Font("Consolas", 10f);
 
                 fastColoredTextBox.BackColor = Color.FromArgb(84, 84, 84);
                 fastColoredTextBox.IndentBackColor = Color.FromArgb(61, 61, 61);
@@ -127,14 +118,13 @@ namespace BriraLia.Forms
                 }
                 using (stream)
                 {
-                    fastColoredTextBox.Text = System.IO.File.ReadAllText(openFileDialog.FileName);
+                    fastColoredTextBox.Text = File.ReadAllText(openFileDialog.FileName);
                 }
             }
             catch (Exception)
             {
                 MessageBox.Show("An unexpected error has occured", "OOF!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            return;
         }
 
         private void Save_Click(object sender, EventArgs e)
