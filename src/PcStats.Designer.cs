@@ -1,10 +1,8 @@
 using JDragControl;
-using BriraLia.Forms;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
 namespace BriraLia.Forms
@@ -34,7 +32,7 @@ namespace BriraLia.Forms
             InitializeComponent();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void Timer_Tick(object sender, EventArgs e)
         {
             this.CPUText.Text = "Cpu: " + ((int)this.perfCpuCounter.NextValue()).ToString() + "%";
             this.MemText.Text = "Mem: " + ((int)this.MemCounter.NextValue()).ToString() + "%";
@@ -45,17 +43,17 @@ namespace BriraLia.Forms
             if (Properties.Settings.Default.PcStatsStyle == "Blue")
             {
                 this.TopBar.BackColor = RGBCOLORS.Blue;
-                this.TransparencyKey = Color.FromArgb(255, 255, 255);
+                this.TransparencyKey = RGBCOLORS.Transparent;
             }
             if (Properties.Settings.Default.PcStatsStyle == "Orange")
             {
                 this.TopBar.BackColor = RGBCOLORS.Orange;
-                this.TransparencyKey = Color.FromArgb(255, 255, 255);
+                this.TransparencyKey = RGBCOLORS.Transparent;
             }
             if (Properties.Settings.Default.PcStatsStyle == "Dark")
             {
                 this.TopBar.BackColor = RGBCOLORS.Dark;
-                this.TransparencyKey = Color.FromArgb(255, 255, 255);
+                this.TransparencyKey = RGBCOLORS.Transparent;
             }
             if (Properties.Settings.Default.PcStatsStyle == "Transparent")
             {
@@ -91,7 +89,7 @@ namespace BriraLia.Forms
             jdragcontrol.TargetControl = TopBar;
             Timer.Enabled = true;
             Timer.Interval = 1000;
-            Timer.Tick += new EventHandler(timer1_Tick);
+            Timer.Tick += new EventHandler(Timer_Tick);
             Network.Enabled = true;
             Network.Interval = 1000;
             MemText.AutoSize = true;
